@@ -1,0 +1,83 @@
+using nsFormatJavaScript.Interop;
+using System;
+
+namespace nsFormatJavaScript.Interop.Implement
+{
+    /// <summary>
+    /// Wraps a native calculate script; equality and hashing go by the native pointer only, so two
+    /// wrappers over one native object are equal and hash alike.
+    /// </summary>
+    unsafe internal class InteropJsCalculate : InteropFormatJavaScript, IJsCalculate
+    {
+        public override bool Equals(object other)
+        {
+            if (other is InteropJsCalculate)
+            {
+                var otherJsFormat = (other as InteropJsCalculate);
+
+                // Compares the pointer this wrapper holds with the other's; no other state takes
+                // part.
+                bool isUnderlyingObjEqual = mJsCalculate == otherJsFormat.GetPointer();
+                return isUnderlyingObjEqual;
+            }
+
+            return false;
+        }
+
+
+        public virtual bool Equals(IJsCalculate other)
+        {
+            if (other is InteropJsCalculate)
+            {
+                var otherJsFormat = (other as InteropJsCalculate);
+
+                bool isUnderlyingObjEqual = mJsCalculate == otherJsFormat.GetPointer();
+                return isUnderlyingObjEqual;
+            }
+
+            return false;
+        }
+
+
+        public bool Equals(InteropJsCalculate other)
+        {
+            // A null argument yields false rather than throwing.
+            if (other == null)
+            {
+                return false;
+            }
+
+
+            bool isUnderlyingObjEqual = mJsCalculate == other.GetPointer();
+            return isUnderlyingObjEqual;
+        }
+
+
+        /// <summary>
+        /// Hashes the same pointer Equals compares, so equal wrappers give equal hash codes.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            IntPtr pntr = new IntPtr(mJsCalculate);
+            return pntr.GetHashCode();
+        }
+
+
+
+        /// <summary>
+        /// Exposes the raw native pointer; the wrapper keeps ownership of it.
+        /// </summary>
+        public FormatJsCalculate* op_Explicit()
+        {
+            return (FormatJsCalculate*)GetPointer();
+        }
+
+        FormatJsCalculate* mJsCalculate
+        {
+            get
+            {
+                return (FormatJsCalculate*)GetPointer();
+            }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using nsFormatJavaScript.Interop;
+using System;
+
+namespace nsFormatJavaScript.Interop.Implement
+{
+    /// <summary>
+    /// Wraps a native evaluate script, an aggregate over fields; equality and hashing go by the
+    /// native pointer.
+    /// </summary>
+    unsafe internal class InteropJsEvaluate : InteropJsCalculate, IJsEvaluate
+    {
+        public override bool Equals(object other)
+        {
+            // Only another evaluate wrapper can be equal, even when a base calculate wrapper holds
+            // the same pointer.
+            if (other is InteropJsEvaluate)
+            {
+                var otherJsFormat = (other as InteropJsEvaluate);
+
+                bool isUnderlyingObjEqual = mJsEvaluate == otherJsFormat.GetPointer();
+                return isUnderlyingObjEqual;
+            }
+
+            return false;
+        }
+
+
+        public virtual bool Equals(IJsEvaluate other)
+        {
+            if (other is InteropJsEvaluate)
+            {
+                var otherJsFormat = (other as InteropJsEvaluate);
+
+                bool isUnderlyingObjEqual = mJsEvaluate == otherJsFormat.GetPointer();
+                return isUnderlyingObjEqual;
+            }
+
+            return false;
+        }
+
+
+        public bool Equals(InteropJsEvaluate other)
+        {
+            if (other == null)
+            {
+                return false;
+            }
+
+
+            bool isUnderlyingObjEqual = mJsEvaluate == other.GetPointer();
+            return isUnderlyingObjEqual;
+        }
+
+
+        /// <summary>
+        /// Hashes the pointer Equals compares, keeping equal wrappers at equal hash codes.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            IntPtr pntr = new IntPtr(mJsEvaluate);
+            return pntr.GetHashCode();
+        }
+
+
+
+        public FormatJsEvaluate* op_Explicit()
+        {
+            return (FormatJsEvaluate*)GetPointer();
+        }
+
+        /// <summary>
+        /// Reads the base pointer and casts it; nothing here checks the native type.
+        /// </summary>
+        FormatJsEvaluate* mJsEvaluate
+        {
+            get
+            {
+                return (FormatJsEvaluate*)GetPointer();
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using nsFormatJavaScript.Interop;
+using System;
+
+namespace nsFormatJavaScript.Interop.Implement
+{
+    /// <summary>
+    /// Wraps a native simplified-field calculation, an expression over named fields; identity is
+    /// the native pointer.
+    /// </summary>
+    unsafe internal class InteropJsSimplifiedField : InteropJsCalculate, IJsSimplifiedField
+    {
+        public override bool Equals(object other)
+        {
+            // Only another simplified-field wrapper can be equal; a base calculate wrapper over
+            // the same pointer gives false.
+            if (other is InteropJsSimplifiedField)
+            {
+                var otherJsFormat = (other as InteropJsSimplifiedField);
+
+                bool isUnderlyingObjEqual = mJsSimplifiedField == otherJsFormat.GetPointer();
+                return isUnderlyingObjEqual;
+            }
+
+            return false;
+        }
+
+
+        public virtual bool Equals(IJsSimplifiedField other)
+        {
+            if (other is InteropJsSimplifiedField)
+            {
+                var otherJsFormat = (other as InteropJsSimplifiedField);
+
+                bool isUnderlyingObjEqual = mJsSimplifiedField == otherJsFormat.GetPointer();
+                return isUnderlyingObjEqual;
+            }
+
+            return false;
+        }
+
+
+        public bool Equals(InteropJsSimplifiedField other)
+        {
+            // A null argument yields false rather than throwing.
+            if (other == null)
+            {
+                return false;
+            }
+
+
+            bool isUnderlyingObjEqual = mJsSimplifiedField == other.GetPointer();
+            return isUnderlyingObjEqual;
+        }
+
+
+        /// <summary>
+        /// Hashes the pointer that Equals compares, so equal wrappers hash alike in dictionaries
+        /// and sets.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            IntPtr pntr = new IntPtr(mJsSimplifiedField);
+            return pntr.GetHashCode();
+        }
+
+
+
+        public FormatJsSimplifiedField* op_Explicit()
+        {
+            return (FormatJsSimplifiedField*)GetPointer();
+        }
+
+        /// <summary>
+        /// Casts the base pointer on each read; nothing here checks the native type.
+        /// </summary>
+        FormatJsSimplifiedField* mJsSimplifiedField
+        {
+            get
+            {
+                return (FormatJsSimplifiedField*)GetPointer();
+            }
+        }
+    }
+}
