@@ -181,6 +181,10 @@ namespace nsFormatJavaScript.Interop
 
 	}
 
+	public interface IJsPercentFormat : IJsMathFormat, IEquatable<IJsPercentFormat>
+	{
+	}
+
 	public interface IJsRangeValidate : IJsValidate, IEquatable<IJsRangeValidate>
 	{
 		/// <summary>

@@ -9,6 +9,18 @@ namespace nsFormatJavaScript.Interop.Implement
     /// </summary>
     unsafe internal class InteropJsCalculate : InteropFormatJavaScript, IJsCalculate
     {
+        public InteropJsCalculate(FormatJsCalculate* ptr) : base((FormatJs*)ptr)
+        {
+        }
+
+        public JsCalculateType CalculateType
+        {
+            get
+            {
+                return mJsCalculate->CalculateType;
+            }
+        }
+
         public override bool Equals(object other)
         {
             if (other is InteropJsCalculate)

@@ -9,6 +9,22 @@ namespace nsFormatJavaScript.Interop.Implement
     /// </summary>
     unsafe internal class InteropJsCustomCalculate : InteropJsCalculate, IJsCustomCalculate
     {
+        public InteropJsCustomCalculate(FormatJsCustomizedCalculate* ptr) : base((FormatJsCalculate*)ptr)
+        {
+        }
+
+        public string CustomScript
+        {
+            get
+            {
+                return FormatJsNative.GetString(mJsCustomCalculate->CustomScript);
+            }
+            set
+            {
+                FormatJsNative.SetString(ref mJsCustomCalculate->CustomScript, value);
+            }
+        }
+
         public override bool Equals(object other)
         {
             // Only another custom calculate wrapper can be equal; a base calculate wrapper over

@@ -1,5 +1,6 @@
 using nsFormatJavaScript.Interop;
 using System;
+using System.Collections.Generic;
 
 namespace nsFormatJavaScript.Interop.Implement
 {
@@ -9,6 +10,34 @@ namespace nsFormatJavaScript.Interop.Implement
     /// </summary>
     unsafe internal class InteropJsEvaluate : InteropJsCalculate, IJsEvaluate
     {
+        public InteropJsEvaluate(FormatJsEvaluate* ptr) : base((FormatJsCalculate*)ptr)
+        {
+        }
+
+        public ICollection<string> Fields
+        {
+            get
+            {
+                return FormatJsNative.GetFields(&mJsEvaluate->Fields);
+            }
+            set
+            {
+                FormatJsNative.SetFields(ref mJsEvaluate->Fields, value);
+            }
+        }
+
+        public JsEvaluateType EvaluateType
+        {
+            get
+            {
+                return mJsEvaluate->EvaluateType;
+            }
+            set
+            {
+                mJsEvaluate->EvaluateType = value;
+            }
+        }
+
         public override bool Equals(object other)
         {
             // Only another evaluate wrapper can be equal, even when a base calculate wrapper holds

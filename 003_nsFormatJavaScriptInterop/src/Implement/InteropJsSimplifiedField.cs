@@ -1,5 +1,6 @@
 using nsFormatJavaScript.Interop;
 using System;
+using System.Collections.Generic;
 
 namespace nsFormatJavaScript.Interop.Implement
 {
@@ -9,6 +10,34 @@ namespace nsFormatJavaScript.Interop.Implement
     /// </summary>
     unsafe internal class InteropJsSimplifiedField : InteropJsCalculate, IJsSimplifiedField
     {
+        public InteropJsSimplifiedField(FormatJsSimplifiedField* ptr) : base((FormatJsCalculate*)ptr)
+        {
+        }
+
+        public string Expression
+        {
+            get
+            {
+                return FormatJsNative.GetString(mJsSimplifiedField->Expression);
+            }
+            set
+            {
+                FormatJsNative.SetString(ref mJsSimplifiedField->Expression, value);
+            }
+        }
+
+        public ICollection<string> Fields
+        {
+            get
+            {
+                return FormatJsNative.GetFields(&mJsSimplifiedField->Fields);
+            }
+            set
+            {
+                FormatJsNative.SetFields(ref mJsSimplifiedField->Fields, value);
+            }
+        }
+
         public override bool Equals(object other)
         {
             // Only another simplified-field wrapper can be equal; a base calculate wrapper over
