@@ -58,6 +58,33 @@ public class ALToolsTests
         Assert.Equal((0x78, 0x34), (low, high));
     }
 
+    /// <summary>
+    /// Binds one more export of the banner's module, so each load of the module shows; its own
+    /// delegates stay unbound, so the shared native banner state is never touched.
+    /// </summary>
+    [CppImport("ALPDF/ALAd.dll")]
+    private class LoadWatchingBanner : ALBanner
+    {
+        [CppImportMethod("ALBanner_Finalize")]
+        public FinalizeFunction Bound;
+        public delegate bool FinalizeFunction();
+    }
+
+    [Fact]
+    public void BannerInitLoadsItsModuleOnce()
+    {
+        var banner = new LoadWatchingBanner();
+        banner.Init();
+        Assert.NotNull(banner.Bound);
+        banner.Bound = null;
+        banner.Init();
+        Assert.Null(banner.Bound);
+        banner.Dispose();
+        banner.Init();
+        Assert.NotNull(banner.Bound);
+        banner.Dispose();
+    }
+
     [Fact]
     public void RegistrationIsRefused()
     {

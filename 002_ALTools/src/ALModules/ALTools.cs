@@ -87,6 +87,7 @@ namespace ALTools.ALModules {
         public virtual void Dispose() {
             if(ModulePtr != IntPtr.Zero) {
                 ALCM.FreeLibrary(ModulePtr);
+                ModulePtr = IntPtr.Zero;
             }
         }
     }
@@ -132,9 +133,11 @@ namespace ALTools.ALModules {
         /// ALAD 초기화, 배너표시 메소드를 호출하기 위해서 선행 되어 한다.
         /// </summary>
         public bool Init() {
-            // The module is loaded before the Inited check, so every call to Init runs
-            // InitTypeMember.
-            InitTypeMember();
+            // The module is loaded only while none is held, so a second Init, after success or
+            // failure, does not load it again and overwrite the handle.
+            if (ModulePtr == IntPtr.Zero) {
+                InitTypeMember();
+            }
             if (ModulePtr == IntPtr.Zero) {
                 return false;
             }
