@@ -46,7 +46,7 @@ namespace ALTools.ALModules {
             // This check comes before loading because ALManager.ProductName is null until
             // ALManager.Init has run. The module lookup needs the product name.
             if(string.IsNullOrEmpty(ProductName)) {
-                ALManager.Log.E("CppImport", string.Format("CppImportBase Init error. ProductName is null!"));
+                ALManager.Log.E("CppImport", "CppImportBase Init error. ProductName is null!");
                 return;
             }
 
@@ -256,9 +256,7 @@ namespace ALTools.ALModules {
         /// <param name="number">값</param>
         public int GetLowByte(int number) {
             // For example, 0x12345678 & 0xff = 0x78.
-            int lo = number & 0xff;
-
-            return lo;
+            return number & 0xff;
         }
 
         /// <summary>
@@ -268,8 +266,7 @@ namespace ALTools.ALModules {
         public int GetHighByte(int number) {
             // This takes the low byte of the high word. For example, (0x12345678 >> 16) & 0xff =
             // 0x34.
-            int hi = (number >> 16) & 0xff;
-            return hi;
+            return (number >> 16) & 0xff;
         }
 
         /// <summary>
@@ -315,8 +312,7 @@ namespace ALTools.ALModules {
                 // prodSize is a character count, while bufSize is a UTF-16 byte count. For
                 // "ALPDF/ALAd.dll", that is 14 characters, which gives 28 bytes. A null prodName
                 // throws here and is caught below, which returns IntPtr.Zero.
-                var ret = LoadUpdateLibraryW(prodName, prodName.Length, fileName, Encoding.Unicode.GetByteCount(fileName));
-                return ret;
+                return LoadUpdateLibraryW(prodName, prodName.Length, fileName, Encoding.Unicode.GetByteCount(fileName));
             } catch (Exception ex) {
                 ALManager.Log.E("ALCM.LoadUpdateLibraryW Error!", String.Format("prodName: {0}, fileName: {1}", prodName, fileName), ex);
             }
@@ -326,8 +322,7 @@ namespace ALTools.ALModules {
 
         public static bool FreeLibrary(IntPtr module) {
             try {
-                var ret = FreeUpdateLibrary(module);
-                return ret;
+                return FreeUpdateLibrary(module);
             } catch (Exception ex) {
                 ALManager.Log.E("ALCM.FreeUpdateLibrary Error!", "Module IntPtr: " + module, ex);
             }
@@ -351,8 +346,7 @@ namespace ALTools.ALModules {
         public static Delegate GetProcFunction(IntPtr lib, string funcName, Type funcType) {
             try {
                 var fi = GetProcAddress(lib, funcName);
-                var fn = Marshal.GetDelegateForFunctionPointer(fi, funcType);
-                return fn;
+                return Marshal.GetDelegateForFunctionPointer(fi, funcType);
             } catch (Exception ex) {
                 ALManager.Log.E("ALCM.GetProcFunction Error!", String.Format("lib: {0}, funcName: {1}, funcType: {2}", lib, funcName, funcType.Name), ex);
             }

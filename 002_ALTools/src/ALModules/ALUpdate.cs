@@ -31,12 +31,12 @@ namespace ALTools.ALModules {
             var result = ALUpdateStatus.Failed;
             try {
                 var v = ALUpdate_Init(ALManager.ProductName);
-                // A return of 2 maps to Updating, but IsInited stays false. Only 1 sets IsInited,
-                // and any other value is Failed.
-                if (v == 1) {
+                // Updating leaves IsInited false. Only Success sets IsInited, and any other value
+                // is Failed.
+                if (v == (int)ALUpdateStatus.Success) {
                     result = ALUpdateStatus.Success;
                     IsInited = true;
-                } else if (v == 2) {
+                } else if (v == (int)ALUpdateStatus.Updating) {
                     result = ALUpdateStatus.Updating;
                 } else {
                     ALManager.Log.W("ALUpdate_Init faild!", "ALUpdate_Init return false. ProductName: " + ALManager.ProductName);
