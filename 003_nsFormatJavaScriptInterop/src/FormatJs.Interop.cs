@@ -313,9 +313,9 @@ namespace nsFormatJavaScript.Interop.detail
         /// A true argument means the call came from Dispose(), so managed resources are released; a
         /// false argument takes the unmanaged-only path, with no managed cleanup.
         /// </summary>
-        protected override void Dispose(bool t)
+        protected override void Dispose(bool disposing)
         {
-            if (t)
+            if (disposing)
                 try
                 {
                     DisposeManagedResources();
@@ -397,8 +397,7 @@ namespace nsFormatJavaScript.Interop.Implement
         /// </summary>
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
     }
 
@@ -430,8 +429,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         /// <summary>
@@ -473,8 +471,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         /// <summary>
@@ -512,8 +509,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         /// <summary>
@@ -551,8 +547,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         private unsafe FormatJsPercentFormat* mJsPercentFormat => (FormatJsPercentFormat*) GetPointer();
@@ -586,8 +581,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         private unsafe FormatJsDateFormat* mJsDateFormat => (FormatJsDateFormat*) GetPointer();
@@ -621,8 +615,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         private unsafe FormatJsTimeFormat* mJsTimeFormat => (FormatJsTimeFormat*) GetPointer();
@@ -656,8 +649,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         private unsafe FormatJsSpecialFormat* mJsSpecialFormat => (FormatJsSpecialFormat*) GetPointer();
@@ -691,8 +683,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         private unsafe FormatJsCustomFormat* mJsCustomFormat => (FormatJsCustomFormat*) GetPointer();
@@ -726,8 +717,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         /// <summary>
@@ -765,8 +755,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         /// <summary>
@@ -804,8 +793,7 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override int GetHashCode()
         {
-            IntPtr ptr = new IntPtr(GetPointer());
-            return ptr.GetHashCode();
+            return new IntPtr(GetPointer()).GetHashCode();
         }
 
         /// <summary>

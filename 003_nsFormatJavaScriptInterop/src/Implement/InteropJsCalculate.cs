@@ -23,14 +23,11 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public override bool Equals(object other)
         {
-            if (other is InteropJsCalculate)
+            if (other is InteropJsCalculate otherJsCalculate)
             {
-                var otherJsFormat = (other as InteropJsCalculate);
-
                 // Compares the pointer this wrapper holds with the other's; no other state takes
                 // part.
-                bool isUnderlyingObjEqual = mJsCalculate == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsCalculate == otherJsCalculate.GetPointer();
             }
 
             return false;
@@ -39,12 +36,9 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public virtual bool Equals(IJsCalculate other)
         {
-            if (other is InteropJsCalculate)
+            if (other is InteropJsCalculate otherJsCalculate)
             {
-                var otherJsFormat = (other as InteropJsCalculate);
-
-                bool isUnderlyingObjEqual = mJsCalculate == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsCalculate == otherJsCalculate.GetPointer();
             }
 
             return false;
@@ -59,9 +53,7 @@ namespace nsFormatJavaScript.Interop.Implement
                 return false;
             }
 
-
-            bool isUnderlyingObjEqual = mJsCalculate == other.GetPointer();
-            return isUnderlyingObjEqual;
+            return mJsCalculate == other.GetPointer();
         }
 
 
@@ -70,8 +62,7 @@ namespace nsFormatJavaScript.Interop.Implement
         /// </summary>
         public override int GetHashCode()
         {
-            IntPtr pntr = new IntPtr(mJsCalculate);
-            return pntr.GetHashCode();
+            return new IntPtr(mJsCalculate).GetHashCode();
         }
 
 

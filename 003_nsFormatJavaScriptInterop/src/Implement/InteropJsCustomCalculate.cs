@@ -29,12 +29,9 @@ namespace nsFormatJavaScript.Interop.Implement
         {
             // Only another custom calculate wrapper can be equal; a base calculate wrapper over
             // the same pointer gives false.
-            if (other is InteropJsCustomCalculate)
+            if (other is InteropJsCustomCalculate otherJsCustomCalculate)
             {
-                var otherJsFormat = (other as InteropJsCustomCalculate);
-
-                bool isUnderlyingObjEqual = mJsCustomCalculate == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsCustomCalculate == otherJsCustomCalculate.GetPointer();
             }
 
             return false;
@@ -43,12 +40,9 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public virtual bool Equals(IJsCustomCalculate other)
         {
-            if (other is InteropJsCustomCalculate)
+            if (other is InteropJsCustomCalculate otherJsCustomCalculate)
             {
-                var otherJsFormat = (other as InteropJsCustomCalculate);
-
-                bool isUnderlyingObjEqual = mJsCustomCalculate == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsCustomCalculate == otherJsCustomCalculate.GetPointer();
             }
 
             return false;
@@ -62,9 +56,7 @@ namespace nsFormatJavaScript.Interop.Implement
                 return false;
             }
 
-
-            bool isUnderlyingObjEqual = mJsCustomCalculate == other.GetPointer();
-            return isUnderlyingObjEqual;
+            return mJsCustomCalculate == other.GetPointer();
         }
 
 
@@ -73,8 +65,7 @@ namespace nsFormatJavaScript.Interop.Implement
         /// </summary>
         public override int GetHashCode()
         {
-            IntPtr pntr = new IntPtr(mJsCustomCalculate);
-            return pntr.GetHashCode();
+            return new IntPtr(mJsCustomCalculate).GetHashCode();
         }
 
 

@@ -42,12 +42,9 @@ namespace nsFormatJavaScript.Interop.Implement
         {
             // Only another evaluate wrapper can be equal, even when a base calculate wrapper holds
             // the same pointer.
-            if (other is InteropJsEvaluate)
+            if (other is InteropJsEvaluate otherJsEvaluate)
             {
-                var otherJsFormat = (other as InteropJsEvaluate);
-
-                bool isUnderlyingObjEqual = mJsEvaluate == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsEvaluate == otherJsEvaluate.GetPointer();
             }
 
             return false;
@@ -56,12 +53,9 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public virtual bool Equals(IJsEvaluate other)
         {
-            if (other is InteropJsEvaluate)
+            if (other is InteropJsEvaluate otherJsEvaluate)
             {
-                var otherJsFormat = (other as InteropJsEvaluate);
-
-                bool isUnderlyingObjEqual = mJsEvaluate == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsEvaluate == otherJsEvaluate.GetPointer();
             }
 
             return false;
@@ -75,9 +69,7 @@ namespace nsFormatJavaScript.Interop.Implement
                 return false;
             }
 
-
-            bool isUnderlyingObjEqual = mJsEvaluate == other.GetPointer();
-            return isUnderlyingObjEqual;
+            return mJsEvaluate == other.GetPointer();
         }
 
 
@@ -86,8 +78,7 @@ namespace nsFormatJavaScript.Interop.Implement
         /// </summary>
         public override int GetHashCode()
         {
-            IntPtr pntr = new IntPtr(mJsEvaluate);
-            return pntr.GetHashCode();
+            return new IntPtr(mJsEvaluate).GetHashCode();
         }
 
 

@@ -42,12 +42,9 @@ namespace nsFormatJavaScript.Interop.Implement
         {
             // Only another simplified-field wrapper can be equal; a base calculate wrapper over
             // the same pointer gives false.
-            if (other is InteropJsSimplifiedField)
+            if (other is InteropJsSimplifiedField otherJsSimplifiedField)
             {
-                var otherJsFormat = (other as InteropJsSimplifiedField);
-
-                bool isUnderlyingObjEqual = mJsSimplifiedField == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsSimplifiedField == otherJsSimplifiedField.GetPointer();
             }
 
             return false;
@@ -56,12 +53,9 @@ namespace nsFormatJavaScript.Interop.Implement
 
         public virtual bool Equals(IJsSimplifiedField other)
         {
-            if (other is InteropJsSimplifiedField)
+            if (other is InteropJsSimplifiedField otherJsSimplifiedField)
             {
-                var otherJsFormat = (other as InteropJsSimplifiedField);
-
-                bool isUnderlyingObjEqual = mJsSimplifiedField == otherJsFormat.GetPointer();
-                return isUnderlyingObjEqual;
+                return mJsSimplifiedField == otherJsSimplifiedField.GetPointer();
             }
 
             return false;
@@ -76,9 +70,7 @@ namespace nsFormatJavaScript.Interop.Implement
                 return false;
             }
 
-
-            bool isUnderlyingObjEqual = mJsSimplifiedField == other.GetPointer();
-            return isUnderlyingObjEqual;
+            return mJsSimplifiedField == other.GetPointer();
         }
 
 
@@ -88,8 +80,7 @@ namespace nsFormatJavaScript.Interop.Implement
         /// </summary>
         public override int GetHashCode()
         {
-            IntPtr pntr = new IntPtr(mJsSimplifiedField);
-            return pntr.GetHashCode();
+            return new IntPtr(mJsSimplifiedField).GetHashCode();
         }
 
 
