@@ -63,9 +63,9 @@ namespace ALTools.ALModules {
             // Private fields are included, because the delegate fields in subclasses are private.
             var fields = type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
             foreach (var f in fields) {
-                var attr2 = f.GetCustomAttributes(typeof(CppImportMethodAttribute), false);
-                if (attr2.Length > 0) {
-                    var methodAttr = attr2[0] as CppImportMethodAttribute;
+                var methodAttrs = f.GetCustomAttributes(typeof(CppImportMethodAttribute), false);
+                if (methodAttrs.Length > 0) {
+                    var methodAttr = methodAttrs[0] as CppImportMethodAttribute;
                     // An empty attribute name means the native export must match the field name
                     // exactly, for example ALBanner_Initialize.
                     var funcName = string.IsNullOrEmpty(methodAttr.MothedName) ? f.Name : methodAttr.MothedName;
